@@ -111,8 +111,10 @@ namespace RibbonProblem
 
         private void SaveSettings()
         {
-            System.Windows.Forms.OpenFileDialog openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            openFileDialog1.ShowDialog(this);
+            using (System.Windows.Forms.OpenFileDialog openFileDialog1 = new System.Windows.Forms.OpenFileDialog())
+            {
+                openFileDialog1.ShowDialog(this);
+            }
         }
     }
 }
